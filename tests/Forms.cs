@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Obmevex.Tests
+{
+    /// <summary>
+    /// Reaches the forms' private controls and handlers as WinForms would, and answers the
+    /// message boxes, dialogs and screens that a handler opens.
+    /// </summary>
+    static class Forms
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, Private).GetValue(owner);
+        }
+
+        public static void Call(Form form, string handler, EventArgs e)
+        {
+            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, e });
+        }
+
+        /// <summary>
+        /// Pumps messages until done holds or five seconds pass, so the resize threads' Invoke
+        /// calls run.
+        /// </summary>
+        public static void Pump(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Runs call, which may block in Application.Run, ShowDialog or a message box, while a
+        /// timer offers each visible form that opens meanwhile to answer until it returns true.
+        /// After ten seconds every such form is closed and the call fails.
+        /// </summary>
+        public static void While(Action call, Func<Form, bool> answer)
+        {
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> answered = new HashSet<Form>();
+            Stopwatch watch = Stopwatch.StartNew();
+            Exception failure = null;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
+                    {
+                        try
+                        {
+                            if (watch.ElapsedMilliseconds > 10000)
+                            {
+                                throw new TimeoutException(form.Text + " is still open");
+                            }
+                            if (!answered.Contains(form) && answer(form))
+                            {
+                                answered.Add(form);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = failure ?? ex;
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                call();
+            }
+            Settle();
+            if (failure != null)
+            {
+                throw failure;
+            }
+        }
+
+        /// <summary>
+        /// The text of a message box, or null for any other form.
+        /// </summary>
+        public static string Message(Form form)
+        {
+            return form.GetType().Name == "MessageBoxForm" ? Get<string>(form, "msgbox_text") : null;
+        }
+
+        /// <summary>
+        /// Presses the button of a message box that is labelled text.
+        /// </summary>
+        public static void Press(Form form, string text)
+        {
+            Get<Button[]>(form, "buttons").First(b => b != null && b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        /// <summary>
+        /// Closes a form opened with Show and lets its resize thread see it go.
+        /// </summary>
+        public static void Close(Form form)
+        {
+            form.Close();
+            Settle();
+        }
+
+        /// <summary>
+        /// Pumps for longer than a resize thread's pause, so that each Invoke it waits in returns.
+        /// </summary>
+        public static void Settle()
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            Pump(() => watch.ElapsedMilliseconds > 700);
+        }
+    }
+}
