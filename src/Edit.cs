@@ -37,10 +37,10 @@ namespace Obmevex {
 
         public Edit(bool BlkLyt, bool ShowOpenMessage, string ProjLocRead) {
             this.InitializeComponent();
-            // Cuts the file name off the end of the path and keeps the trailing backslash, so file
+            // Cuts the file name off the end of the path and keeps the trailing '\' or '/', so file
             // names can be appended directly. For example "C:\Proj\Name.diaaproj" becomes
-            // "C:\Proj\".
-            this.ProjDirRead = ProjLocRead.Replace(ProjLocRead.Split('\\').Last(), string.Empty);
+            // "C:\Proj\" and "/home/proj/Name.diaaproj" becomes "/home/proj/".
+            this.ProjDirRead = ProjLocRead.Replace(ProjLocRead.Split('\\', '/').Last(), string.Empty);
             this.BlackLayout = BlkLyt;
             this.ShowOpenMsg = ShowOpenMessage;
         }

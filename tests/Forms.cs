@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -21,7 +24,12 @@ namespace Obmevex.Tests
 
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, Private).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(field, Private) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(field, Private).GetValue(owner);
         }
 
         public static void Call(Form form, string handler, EventArgs e)
@@ -45,8 +53,8 @@ namespace Obmevex.Tests
 
         /// <summary>
         /// Runs call, which may block in Application.Run, ShowDialog or a message box, while a
-        /// timer offers each visible form that opens meanwhile to answer until it returns true.
-        /// After ten seconds every such form is closed and the call fails.
+        /// timer offers the newest visible form that opened meanwhile to answer until it returns
+        /// true. After ten seconds each such form is closed and the call fails.
         /// </summary>
         public static void While(Action call, Func<Form, bool> answer)
         {
@@ -58,24 +66,22 @@ namespace Obmevex.Tests
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f));
+                    try
                     {
-                        try
+                        if (form != null && watch.ElapsedMilliseconds > 10000)
                         {
-                            if (watch.ElapsedMilliseconds > 10000)
-                            {
-                                throw new TimeoutException(form.Text + " is still open");
-                            }
-                            if (!answered.Contains(form) && answer(form))
-                            {
-                                answered.Add(form);
-                            }
+                            throw new TimeoutException(form.Text + " is still open");
                         }
-                        catch (Exception ex)
+                        if (form != null && !answered.Contains(form) && answer(form))
                         {
-                            failure = failure ?? ex;
-                            form.Close();
+                            answered.Add(form);
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = failure ?? ex;
+                        form.Close();
                     }
                 };
                 timer.Start();
@@ -102,6 +108,34 @@ namespace Obmevex.Tests
         public static void Press(Form form, string text)
         {
             Get<Button[]>(form, "buttons").First(b => b != null && b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        /// <summary>
+        /// Types path into a file dialog's name box and presses its Open button.
+        /// </summary>
+        public static void Pick(Form dialog, string path)
+        {
+            FileDialog owner = Get<FileDialog>(dialog, "owner");
+            Get<ComboBox>(owner, "fileNameComboBox").Text = path;
+            Get<Button>(owner, "openSaveButton").PerformClick();
+        }
+
+        /// <summary>
+        /// Makes a project folder in the temporary folder with a picture, pic.png, and one slide
+        /// file for each image source given, and returns the folder with a trailing '/'.
+        /// </summary>
+        public static string Project(params string[] imgsrc)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/";
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(folder + "Name.diaaproj", "Demo");
+            File.WriteAllText(folder + "SlidesCount.diaaproj", imgsrc.Length.ToString());
+            for (int i = 0; i < imgsrc.Length; i++)
+            {
+                File.WriteAllText(folder + "Slide" + (i + 1) + ".diaaproj", "imgsrc=" + imgsrc[i]);
+            }
+            new Bitmap(4, 3).Save(folder + "pic.png", ImageFormat.Png);
+            return folder;
         }
 
         /// <summary>
