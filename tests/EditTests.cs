@@ -11,8 +11,7 @@ namespace Obmevex.Tests
         public void Open_LoadsTheProjectPickedInTheDialog()
         {
             string project = Forms.Project("pic.png");
-            MainMenu menu = new MainMenu();
-            menu.Show();
+            MainMenu menu = Forms.Show(new MainMenu());
             string announced = null;
             string title = null;
             Image slide = null;

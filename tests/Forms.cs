@@ -59,6 +59,7 @@ namespace Obmevex.Tests
         public static void While(Action call, Func<Form, bool> answer)
         {
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> seen = new HashSet<Form>();
             HashSet<Form> answered = new HashSet<Form>();
             Stopwatch watch = Stopwatch.StartNew();
             Exception failure = null;
@@ -67,13 +68,19 @@ namespace Obmevex.Tests
                 timer.Tick += (sender, e) =>
                 {
                     Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f));
+                    // A form seen for the first time may still be on its way to the screen, where
+                    // closing it disposes it under ShowDialog: it is answered from the next tick.
+                    if (form == null || seen.Add(form))
+                    {
+                        return;
+                    }
                     try
                     {
-                        if (form != null && watch.ElapsedMilliseconds > 10000)
+                        if (watch.ElapsedMilliseconds > 10000)
                         {
                             throw new TimeoutException(form.Text + " is still open");
                         }
-                        if (form != null && !answered.Contains(form) && answer(form))
+                        if (!answered.Contains(form) && answer(form))
                         {
                             answered.Add(form);
                         }
@@ -139,6 +146,17 @@ namespace Obmevex.Tests
         }
 
         /// <summary>
+        /// Shows a form as the program would and pumps until it is drawn, before a test acts on
+        /// it as a user would.
+        /// </summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Settle();
+            return form;
+        }
+
+        /// <summary>
         /// Closes a form opened with Show and lets its resize thread see it go.
         /// </summary>
         public static void Close(Form form)
@@ -148,12 +166,16 @@ namespace Obmevex.Tests
         }
 
         /// <summary>
-        /// Pumps for longer than a resize thread's pause, so that each Invoke it waits in returns.
+        /// Pumps for longer than a resize thread's pause, so that each Invoke it waits in returns,
+        /// then runs the finalizers while this thread draws nothing: libgdiplus can free a font
+        /// twice when the finalizer thread deletes fonts while another thread makes them.
         /// </summary>
         public static void Settle()
         {
             Stopwatch watch = Stopwatch.StartNew();
             Pump(() => watch.ElapsedMilliseconds > 700);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
