@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,6 +23,29 @@ namespace Obmevex.Tests
     static class Forms
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        static Forms()
+        {
+            typeof(MainMenu).Assembly.GetType("Obmevex.Properties.Resources").GetField("resourceMan", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new NamedResources());
+        }
+
+        /// <summary>
+        /// Hands out the program's pictures with their names in Tag, so that a test can tell the
+        /// blank placeholders apart.
+        /// </summary>
+        class NamedResources : ResourceManager
+        {
+            public NamedResources() : base("Obmevex.Properties.Resources", typeof(MainMenu).Assembly)
+            {
+            }
+
+            public override object GetObject(string name, CultureInfo culture)
+            {
+                Image picture = (Image)base.GetObject(name, culture);
+                picture.Tag = name;
+                return picture;
+            }
+        }
 
         public static T Get<T>(object owner, string field)
         {
@@ -59,7 +84,6 @@ namespace Obmevex.Tests
         public static void While(Action call, Func<Form, bool> answer)
         {
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            HashSet<Form> seen = new HashSet<Form>();
             HashSet<Form> answered = new HashSet<Form>();
             Stopwatch watch = Stopwatch.StartNew();
             Exception failure = null;
@@ -68,9 +92,10 @@ namespace Obmevex.Tests
                 timer.Tick += (sender, e) =>
                 {
                     Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f));
-                    // A form seen for the first time may still be on its way to the screen, where
-                    // closing it disposes it under ShowDialog: it is answered from the next tick.
-                    if (form == null || seen.Add(form))
+                    // A form still on its way to the screen, which Mono counts in
+                    // is_changing_visible_state, is left alone: closed then, it is disposed under
+                    // ShowDialog.
+                    if (form == null || !form.IsHandleCreated || Get<int>(form, "is_changing_visible_state") != 0)
                     {
                         return;
                     }

@@ -32,7 +32,7 @@ namespace Obmevex.Tests
             Rectangle screen = Screen.PrimaryScreen.Bounds;
             Assert.Equal(new Rectangle(screen.Width / 4, screen.Height / 4, screen.Width / 2, screen.Height / 2), menuBounds);
             Assert.Equal(new Rectangle(0, 0, menuBounds.Width / 3, menuBounds.Height / 3), newBounds);
-            Assert.NotNull(logo);
+            Assert.Equal("ObmevexIconFinal", logo.Tag);
         }
 
         [Fact]
