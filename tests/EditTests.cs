@@ -148,8 +148,14 @@ namespace Obmevex.Tests
         {
             string project = Forms.Project("");
             Edit editor = Forms.Show(new Edit(false, false, project + "Name.diaaproj"));
-            Forms.Call(editor, "Img_Play_Click", EventArgs.Empty);
-            Assert.True(editor.Visible);
+            Form opened = null;
+            Forms.While(() => Forms.Call(editor, "Img_Play_Click", EventArgs.Empty), form =>
+            {
+                opened = form;
+                form.Close();
+                return true;
+            });
+            Assert.Null(opened);
 
             File.WriteAllText(project + "Slide1.diaaproj", "imgsrc=pic.png");
             Image shown = null;
