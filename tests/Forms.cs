@@ -63,20 +63,6 @@ namespace Obmevex.Tests
         }
 
         /// <summary>
-        /// Pumps messages until done holds or five seconds pass, so the resize threads' Invoke
-        /// calls run.
-        /// </summary>
-        public static void Pump(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>
         /// Runs call, which may block in Application.Run, ShowDialog or a message box, while a
         /// timer offers the newest visible form that opened meanwhile to answer until it returns
         /// true. After ten seconds each such form is closed and the call fails.
@@ -198,7 +184,11 @@ namespace Obmevex.Tests
         public static void Settle()
         {
             Stopwatch watch = Stopwatch.StartNew();
-            Pump(() => watch.ElapsedMilliseconds > 700);
+            while (watch.ElapsedMilliseconds < 700)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }
