@@ -132,14 +132,7 @@ namespace Obmevex.Tests
             // form asked for is read where Mono keeps it.
             Assert.Equal(FormWindowState.Minimized, Forms.Get<FormWindowState>(editor, "window_state"));
 
-            Form menu = null;
-            Forms.While(() => Forms.Call(editor, "Img_Back_Click", EventArgs.Empty), form =>
-            {
-                menu = form;
-                form.Close();
-                return true;
-            });
-            Assert.IsType<MainMenu>(menu);
+            Assert.IsType<MainMenu>(Forms.Opened(() => Forms.Call(editor, "Img_Back_Click", EventArgs.Empty)));
             Assert.True(editor.IsDisposed);
         }
 
@@ -148,14 +141,7 @@ namespace Obmevex.Tests
         {
             string project = Forms.Project("");
             Edit editor = Forms.Show(new Edit(false, false, project + "Name.diaaproj"));
-            Form opened = null;
-            Forms.While(() => Forms.Call(editor, "Img_Play_Click", EventArgs.Empty), form =>
-            {
-                opened = form;
-                form.Close();
-                return true;
-            });
-            Assert.Null(opened);
+            Assert.Null(Forms.Opened(() => Forms.Call(editor, "Img_Play_Click", EventArgs.Empty)));
 
             File.WriteAllText(project + "Slide1.diaaproj", "imgsrc=pic.png");
             Image shown = null;

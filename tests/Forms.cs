@@ -113,6 +113,21 @@ namespace Obmevex.Tests
         }
 
         /// <summary>
+        /// Runs call, closes the form that it opens and returns that form, or null when none opens.
+        /// </summary>
+        public static Form Opened(Action call)
+        {
+            Form opened = null;
+            While(call, form =>
+            {
+                opened = form;
+                form.Close();
+                return true;
+            });
+            return opened;
+        }
+
+        /// <summary>
         /// The text of a message box, or null for any other form.
         /// </summary>
         public static string Message(Form form)

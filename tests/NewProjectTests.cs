@@ -83,14 +83,7 @@ namespace Obmevex.Tests
             Assert.True(Forms.Get<Button>(screen, "Btn_Back").Enabled);
             Assert.True(folder.Enabled);
 
-            Form back = null;
-            Forms.While(() => Forms.Call(screen, "Btn_Back_Click", EventArgs.Empty), menu =>
-            {
-                back = menu;
-                menu.Close();
-                return true;
-            });
-            Assert.IsType<MainMenu>(back);
+            Assert.IsType<MainMenu>(Forms.Opened(() => Forms.Call(screen, "Btn_Back_Click", EventArgs.Empty)));
             Assert.True(screen.IsDisposed);
         }
     }
