@@ -302,10 +302,15 @@ namespace Obmevex {
                 }
 
                 this.Rtb_CurSldImg.Text = SlideImgSrc;
-                // If the image can't be loaded, this throws before the slide file is written, so
-                // the slide keeps its old path.
-                this.Img_Slide.BackgroundImage = Image.FromFile(this.Rtb_CurSldImg.Text);
-                File.WriteAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj", $"imgsrc={this.Rtb_CurSldImg.Text}");
+                try {
+                    // If the image can't be loaded, this throws before the slide file is written,
+                    // so the slide keeps its old path and is shown blank.
+                    this.Img_Slide.BackgroundImage = Image.FromFile(this.Rtb_CurSldImg.Text);
+                    File.WriteAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj", $"imgsrc={this.Rtb_CurSldImg.Text}");
+                }
+                catch {
+                    this.Img_Slide.BackgroundImage = null;
+                }
             }
         }
 

@@ -100,6 +100,16 @@ namespace Obmevex.Tests
 
             Assert.Equal("imgsrc=pic.png", File.ReadAllText(project + "Slide1.diaaproj"));
             Assert.Equal(new Size(4, 3), Forms.Get<PictureBox>(editor, "Img_Slide").BackgroundImage.Size);
+
+            // A file that is no picture leaves the slide's path as it was.
+            File.WriteAllText(project + "broken.png", "not a picture");
+            Forms.While(() => Forms.Call(editor, "Img_Search_Click", EventArgs.Empty), dialog =>
+            {
+                Forms.Pick(dialog, project + "broken.png");
+                return true;
+            });
+            Assert.Equal("imgsrc=pic.png", File.ReadAllText(project + "Slide1.diaaproj"));
+            Assert.Null(Forms.Get<PictureBox>(editor, "Img_Slide").BackgroundImage);
             Forms.Close(editor);
         }
 
