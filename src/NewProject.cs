@@ -125,18 +125,27 @@ namespace Obmevex
                     Btn_Back.Enabled = false;
                     Rtb_ProjName.Enabled = false;
                     Rtb_ProjDir.Enabled = false;
-                    // A project is three files in the folder: the name, a slide count of 1, and
-                    // one slide with an empty image source.
-                    Directory.CreateDirectory(Rtb_ProjDir.Text);
-                    File.WriteAllText(Rtb_ProjDir.Text + "\\Name.diaaproj", Rtb_ProjName.Text);
-                    File.WriteAllText(Rtb_ProjDir.Text + "\\SlidesCount.diaaproj", "1");
-                    File.WriteAllText(Rtb_ProjDir.Text + "\\Slide1.diaaproj", "imgsrc=");
-                    Hide();
-                    // The editor opens on Name.diaaproj, the same file the menu's Open dialog
-                    // accepts.
-                    new Edit(BlackLayout, true, Rtb_ProjDir.Text + "\\Name.diaaproj").ShowDialog();
-                    ThreadShouldGoOn = false;
-                    Close();
+                    try
+                    {
+                        // A project is three files in the folder: the name, a slide count of 1, and
+                        // one slide with an empty image source.
+                        Directory.CreateDirectory(Rtb_ProjDir.Text);
+                        File.WriteAllText(Rtb_ProjDir.Text + "\\Name.diaaproj", Rtb_ProjName.Text);
+                        File.WriteAllText(Rtb_ProjDir.Text + "\\SlidesCount.diaaproj", "1");
+                        File.WriteAllText(Rtb_ProjDir.Text + "\\Slide1.diaaproj", "imgsrc=");
+                        Hide();
+                        // The editor opens on Name.diaaproj, the same file the menu's Open dialog
+                        // accepts.
+                        new Edit(BlackLayout, true, Rtb_ProjDir.Text + "\\Name.diaaproj").ShowDialog();
+                        ThreadShouldGoOn = false;
+                        Close();
+                    }
+                    catch (Exception error)
+                    {
+                        // A folder that can't be made, such as one named like an existing file, is
+                        // reported and the fields come back below.
+                        MessageBox.Show("Uh oh, something has broken! Please try again. Error:\n\n" + error);
+                    }
                 }
 
                 Btn_Create.Enabled = true;

@@ -83,6 +83,19 @@ namespace Obmevex.Tests
             Assert.True(Forms.Get<Button>(screen, "Btn_Back").Enabled);
             Assert.True(folder.Enabled);
 
+            // A folder that can't be made, here one named like an existing file, is reported.
+            folder.Text = existing + "1";
+            File.WriteAllText(folder.Text, string.Empty);
+            Forms.While(() => Forms.Call(screen, "Btn_Create_Click", EventArgs.Empty), box =>
+            {
+                said = Forms.Message(box);
+                Forms.Press(box, said.StartsWith("Are you sure") ? "Yes" : "OK");
+                return true;
+            });
+            Assert.StartsWith("Uh oh, something has broken!", said);
+            Assert.True(Forms.Get<Button>(screen, "Btn_Create").Enabled);
+            Assert.True(folder.Enabled);
+
             Assert.IsType<MainMenu>(Forms.Opened(() => Forms.Call(screen, "Btn_Back_Click", EventArgs.Empty)));
             Assert.True(screen.IsDisposed);
         }
