@@ -78,6 +78,7 @@ namespace Obmevex
             this.Load += new System.EventHandler(this.View_Load);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.View_KeyUp);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.View_MouseUp);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.View_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.Img_Slide)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Img_Back)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Img_Fullscr)).EndInit();

@@ -112,6 +112,11 @@ namespace Obmevex
             else if (e.Button == MouseButtons.Right)
                 ShowUI();
         }
+        private void View_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // However the window is closed, this ends the RemoveMem loop with it.
+            CanRemoveMem = false;
+        }
         private void Img_Back_MouseEnter(object sender, EventArgs e)
         {
             // Hover colours are swapped in the dark layout: grey goes transparent on enter. In the
@@ -226,8 +231,8 @@ namespace Obmevex
         private void RemoveMem()
         {
             Thread.Sleep(5000);
-            // Runs until Img_Back_Click clears CanRemoveMem. After a 5 s delay it forces a
-            // collection every second.
+            // Runs until Img_Back_Click or the closing of the form clears CanRemoveMem. After a
+            // 5 s delay it forces a collection every second.
             while (CanRemoveMem == true)
             {
                 GC.Collect();

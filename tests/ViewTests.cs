@@ -53,6 +53,11 @@ namespace Obmevex.Tests
             });
             Assert.Equal("pic.png", editing);
             Assert.True(view.IsDisposed);
+
+            // Closed otherwise than by Back, the view ends its collection loop too.
+            View closed = Forms.Show(new View(false, project));
+            Forms.Close(closed);
+            Assert.False(Forms.Get<bool>(closed, "CanRemoveMem"));
         }
 
         static void Press(View view, Keys key)
