@@ -73,9 +73,8 @@ namespace Obmevex {
                     Directory.SetCurrentDirectory(this.ProjDirRead);
                     if (this.ShowOpenMsg) {
                         MessageBox.Show($"This project is being opened: {this.ProjName}\nWhich has {this.SlidesNumber} slide(s).");
-
-                        this.Text = $"Obmevex - Edit ({this.ProjName})";
                     }
+                    this.Text = $"Obmevex - Edit ({this.ProjName})";
 
                     this.Rtb_CurSld.Text = "1";
                     // Only the text after the first '=' is taken. A new slide holds "imgsrc=",
@@ -210,7 +209,7 @@ namespace Obmevex {
 
                 // Numbers above 9999 are cut to their first four digits. For example "12345"
                 // becomes "1234".
-                if (int.Parse(this.Rtb_CurSld.Text) > 9999) {
+                if (this.Rtb_CurSld.Text.TrimStart('0').Length > 4) {
                     this.Rtb_CurSld.Text = this.Rtb_CurSld.Text.Remove(4);
 
                     MessageBox.Show("Slides count can't be higher than 9999!");
@@ -274,6 +273,7 @@ namespace Obmevex {
             if(this.Rtb_CurSldImg.Text != string.Empty) {
                 try {
                     // Runs on every key release, so the slide file always matches the text box.
+                    this.Img_Slide.BackgroundImage?.Dispose();
                     File.WriteAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj", $"imgsrc={this.Rtb_CurSldImg.Text}");
                     this.Img_Slide.BackgroundImage = Image.FromFile(File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split('=')[1]);
                 }
