@@ -79,7 +79,7 @@ namespace Obmevex {
                     this.Rtb_CurSld.Text = "1";
                     // Only the text after the first '=' is taken. A new slide holds "imgsrc=",
                     // which yields an empty path.
-                    this.Rtb_CurSldImg.Text = File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split('=')[1];
+                    this.Rtb_CurSldImg.Text = File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split(new[] { '=' }, 2)[1];
 
                     try {
                         // An empty or unreadable path makes FromFile throw. The slide is then
@@ -231,8 +231,8 @@ namespace Obmevex {
                 }
 
                 try {
-                    this.Rtb_CurSldImg.Text = File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split('=')[1];
-                    this.Img_Slide.BackgroundImage = Image.FromFile(File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split('=')[1]);
+                    this.Rtb_CurSldImg.Text = File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split(new[] { '=' }, 2)[1];
+                    this.Img_Slide.BackgroundImage = Image.FromFile(File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split(new[] { '=' }, 2)[1]);
                 }
                 catch {
                     this.Img_Slide.BackgroundImage = null;
@@ -275,7 +275,7 @@ namespace Obmevex {
                     // Runs on every key release, so the slide file always matches the text box.
                     this.Img_Slide.BackgroundImage?.Dispose();
                     File.WriteAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj", $"imgsrc={this.Rtb_CurSldImg.Text}");
-                    this.Img_Slide.BackgroundImage = Image.FromFile(File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split('=')[1]);
+                    this.Img_Slide.BackgroundImage = Image.FromFile(File.ReadAllText($"{this.ProjDirRead}Slide{this.Rtb_CurSld.Text}.diaaproj").Split(new[] { '=' }, 2)[1]);
                 }
                 catch {
                     this.Img_Slide.BackgroundImage = null;
@@ -316,7 +316,7 @@ namespace Obmevex {
 
         private void Img_Play_Click(object sender, EventArgs e) {
             // The presentation only starts when slide 1 has an image path.
-            if (File.ReadAllText($"{this.ProjDirRead}Slide1.diaaproj").Split('=')[1] != string.Empty) {
+            if (File.ReadAllText($"{this.ProjDirRead}Slide1.diaaproj").Split(new[] { '=' }, 2)[1] != string.Empty) {
                 this.Hide();
                 View View = new View(this.BlackLayout, this.ProjDirRead);
                 View.ShowDialog();

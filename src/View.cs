@@ -42,7 +42,7 @@ namespace Obmevex
             {
                 // The slide file's text after its first '=' is taken as the image path. A missing
                 // file, a missing '=' or an unreadable image leaves the slide blank.
-                Img_Slide.Image = Image.FromFile(System.IO.File.ReadAllText(ProjDir + "Slide" + SlidesNumber + ".diaaproj").Split('=')[1]);
+                Img_Slide.Image = Image.FromFile(System.IO.File.ReadAllText(ProjDir + "Slide" + SlidesNumber + ".diaaproj").Split(new[] { '=' }, 2)[1]);
             }
             catch
             {
@@ -185,7 +185,7 @@ namespace Obmevex
             SlidesNumber++;
             try
             {
-                Img_Slide.Image = Image.FromFile(System.IO.File.ReadAllText(ProjDir + "Slide" + SlidesNumber + ".diaaproj").Split('=')[1]);
+                Img_Slide.Image = Image.FromFile(System.IO.File.ReadAllText(ProjDir + "Slide" + SlidesNumber + ".diaaproj").Split(new[] { '=' }, 2)[1]);
             }
             catch
             {
@@ -201,7 +201,7 @@ namespace Obmevex
             }
             try
             {
-                Img_Slide.Image = Image.FromFile(System.IO.File.ReadAllText(ProjDir + "Slide" + SlidesNumber + ".diaaproj").Split('=')[1]);
+                Img_Slide.Image = Image.FromFile(System.IO.File.ReadAllText(ProjDir + "Slide" + SlidesNumber + ".diaaproj").Split(new[] { '=' }, 2)[1]);
             }
             catch
             {

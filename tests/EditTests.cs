@@ -83,6 +83,11 @@ namespace Obmevex.Tests
 
             Assert.Equal("imgsrc=" + project + "pic.png", File.ReadAllText(project + "Slide1.diaaproj"));
             Assert.Equal(new Size(4, 3), Forms.Get<PictureBox>(editor, "Img_Slide").BackgroundImage.Size);
+
+            // A '=' in the file name is part of the path.
+            new Bitmap(2, 2).Save(project + "a=b.png");
+            Type(editor, "Rtb_CurSldImg_KeyUp", Forms.Get<RichTextBox>(editor, "Rtb_CurSldImg"), project + "a=b.png");
+            Assert.Equal(new Size(2, 2), Forms.Get<PictureBox>(editor, "Img_Slide").BackgroundImage.Size);
             Forms.Close(editor);
         }
 
