@@ -13,10 +13,6 @@ namespace Obmevex
         /// </summary>
         bool ThreadShouldGoOn = true;
         bool BlackLayout = false;
-        /// <summary>
-        /// The name and path boxes' font, set on each pass of the resize thread.
-        /// </summary>
-        Font BoxFont = new Font("Arial", 15);
 
         /// <summary>
         /// BlkLyt carries the menu's look over; it is applied in Load.
@@ -85,12 +81,12 @@ namespace Obmevex
                     Invoke(new Action(() => Btn_Create.Location = new Point(Btn_Back.Width, 0)));
 
                     Invoke(new Action(() => Lbl_Name.Location = new Point(0, Btn_Back.Height)));
-                    Invoke(new Action(() => Rtb_ProjName.Font = BoxFont));
+                    Invoke(new Action(() => Rtb_ProjName.Font = new Font("Arial", 15)));
                     Invoke(new Action(() => Rtb_ProjName.Size = new Size(this.Width, this.Height / 8)));
                     Invoke(new Action(() => Rtb_ProjName.Location = new Point(0, (Lbl_Name.Location.Y + Lbl_Name.Height))));
 
                     Invoke(new Action(() => Lbl_Path.Location = new Point(0, Rtb_ProjName.Location.Y + Rtb_ProjName.Height)));
-                    Invoke(new Action(() => Rtb_ProjDir.Font = BoxFont));
+                    Invoke(new Action(() => Rtb_ProjDir.Font = new Font("Arial", 15)));
                     Invoke(new Action(() => Rtb_ProjDir.Size = new Size(this.Width, this.Height / 8)));
                     Invoke(new Action(() => Rtb_ProjDir.Location = new Point(0, (Lbl_Path.Location.Y + Lbl_Path.Height))));
                     Invoke(new Action(() => Lbl_Layout.Location = new Point(0, this.Height - Lbl_Layout.Height)));
