@@ -101,22 +101,13 @@ namespace Obmevex.Tests
             Color handedOnBack = Color.Empty;
             string switchedBack = null;
 
-            Forms.While(() => Forms.Call(menu, "Btn_New_Click", EventArgs.Empty), form =>
+            Forms.While(() => Forms.Call(menu, "Btn_New_Click", EventArgs.Empty), screen =>
             {
-                if (form is NewProject)
-                {
-                    handedOn = Forms.Get<Label>(form, "Lbl_Layout").Text;
-                    handedOnBack = form.BackColor;
-                    Forms.Call(form, "Lbl_Layout_DoubleClick", EventArgs.Empty);
-                    switchedBack = Forms.Get<Label>(form, "Lbl_Layout").Text;
-                    // Left by Back, as a user leaves it, the screen also ends its resize thread,
-                    // which would otherwise lay out the closed screen's text from its own thread.
-                    form.BeginInvoke(new Action(() => Forms.Call(form, "Btn_Back_Click", EventArgs.Empty)));
-                }
-                else
-                {
-                    form.Close();
-                }
+                handedOn = Forms.Get<Label>(screen, "Lbl_Layout").Text;
+                handedOnBack = screen.BackColor;
+                Forms.Call(screen, "Lbl_Layout_DoubleClick", EventArgs.Empty);
+                switchedBack = Forms.Get<Label>(screen, "Lbl_Layout").Text;
+                screen.Close();
                 return true;
             });
 
