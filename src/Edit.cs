@@ -46,14 +46,14 @@ namespace Obmevex {
         }
 
         private void Edit_Load(object sender, EventArgs e) {
-            int ScreenWid = Screen.PrimaryScreen.Bounds.Width;
+            int ScreenWidth = Screen.PrimaryScreen.Bounds.Width;
             int ScreenHeight = Screen.PrimaryScreen.Bounds.Height;
 
             // The window starts at half the screen and can shrink to a quarter. On a 1920x1080
             // screen that is 960x540 at start and 480x270 at the smallest.
-            this.MaximumSize = new Size(ScreenWid, ScreenHeight);
-            this.MinimumSize = new Size(ScreenWid / 4, ScreenHeight / 4);
-            this.Size = new Size(ScreenWid / 2, ScreenHeight / 2);
+            this.MaximumSize = new Size(ScreenWidth, ScreenHeight);
+            this.MinimumSize = new Size(ScreenWidth / 4, ScreenHeight / 4);
+            this.Size = new Size(ScreenWidth / 2, ScreenHeight / 2);
             this.CenterToScreen();
             this.RelocateControls();
 

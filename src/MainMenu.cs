@@ -26,12 +26,12 @@ namespace Obmevex
         {
             // Window bounds follow the primary screen. At 1920x1080 it opens at 960x540, shrinks
             // to 480x270 and grows to full screen.
-            int topRightScreen_width = Screen.PrimaryScreen.Bounds.Width;
-            int topRightScreen_height = Screen.PrimaryScreen.Bounds.Height;
+            int ScreenWidth = Screen.PrimaryScreen.Bounds.Width;
+            int ScreenHeight = Screen.PrimaryScreen.Bounds.Height;
 
-            this.MaximumSize = new Size(topRightScreen_width, topRightScreen_height);
-            this.MinimumSize = new Size(topRightScreen_width / 4, topRightScreen_height / 4);
-            Size = new Size(topRightScreen_width / 2, topRightScreen_height / 2);
+            this.MaximumSize = new Size(ScreenWidth, ScreenHeight);
+            this.MinimumSize = new Size(ScreenWidth / 4, ScreenHeight / 4);
+            Size = new Size(ScreenWidth / 2, ScreenHeight / 2);
             CenterToScreen();
 
             // Controls are laid out on a timer rather than in a Resize handler. The thread starts

@@ -27,12 +27,12 @@ namespace Obmevex
         {
             // These bounds are smaller than the menu's. At 1920x1080 it opens at 640x360, within
             // 480x270 to 960x540.
-            int topRightScreen_width = Screen.PrimaryScreen.Bounds.Width;
-            int topRightScreen_height = Screen.PrimaryScreen.Bounds.Height;
+            int ScreenWidth = Screen.PrimaryScreen.Bounds.Width;
+            int ScreenHeight = Screen.PrimaryScreen.Bounds.Height;
 
-            this.MaximumSize = new Size(topRightScreen_width / 2, topRightScreen_height / 2);
-            this.MinimumSize = new Size(topRightScreen_width / 4, topRightScreen_height / 4);
-            Size = new Size(topRightScreen_width / 3, topRightScreen_height / 3);
+            this.MaximumSize = new Size(ScreenWidth / 2, ScreenHeight / 2);
+            this.MinimumSize = new Size(ScreenWidth / 4, ScreenHeight / 4);
+            Size = new Size(ScreenWidth / 3, ScreenHeight / 3);
             CenterToScreen();
 
             new Thread(ResizeThread).Start();

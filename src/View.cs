@@ -18,12 +18,12 @@ namespace Obmevex
         private void View_Load(object sender, EventArgs e)
         {
             // On a 1920x1080 screen the minimum is 480x270 and the start size is 960x540.
-            int Width = Screen.PrimaryScreen.Bounds.Width;
-            int Height = Screen.PrimaryScreen.Bounds.Height;
-            MaximumSize = new Size(Width, Height);
-            MinimumSize = new Size(Width / 4, Height / 4);
+            int ScreenWidth = Screen.PrimaryScreen.Bounds.Width;
+            int ScreenHeight = Screen.PrimaryScreen.Bounds.Height;
+            MaximumSize = new Size(ScreenWidth, ScreenHeight);
+            MinimumSize = new Size(ScreenWidth / 4, ScreenHeight / 4);
 
-            Size = new Size(Width / 2, Height / 2);
+            Size = new Size(ScreenWidth / 2, ScreenHeight / 2);
             CenterToScreen();
 
             RelocateControls();
