@@ -123,7 +123,7 @@ namespace Obmevex
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "MainMenu";
             this.Text = "Obmevex v0.1";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainMenu_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Img_ObmevexLogo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

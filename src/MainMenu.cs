@@ -22,7 +22,7 @@ namespace Obmevex
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainMenu_Load(object sender, EventArgs e)
         {
             // Window bounds follow the primary screen. At 1920x1080 it opens at 960x540, shrinks
             // to 480x270 and grows to full screen.
