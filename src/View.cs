@@ -87,18 +87,17 @@ namespace Obmevex
         }
         private void View_KeyUp(object sender, KeyEventArgs e)
         {
-            // 39 is Right, 37 is Left and 8 is Backspace.
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                 NextSlide();
             }
-            else if (e.KeyValue == 37)
+            else if (e.KeyCode == Keys.Left)
             {
                 PrevSlide();
             }
-            else if (e.KeyValue == 8)
+            else if (e.KeyCode == Keys.Back)
                 PrevSlide();
-            else if (e.KeyValue == (int)Keys.Escape)
+            else if (e.KeyCode == Keys.Escape)
             {
                 ShowUI();
             }
