@@ -95,8 +95,7 @@ namespace Obmevex {
                     // until the menu closes, and only then is this form closed.
                     MessageBox.Show("Uh oh, something has broken! Please try again. Error:\n\n" + error);
                     this.Hide();
-                    MainMenu Obmevex = new MainMenu();
-       	            Obmevex.ShowDialog();
+                    new MainMenu().ShowDialog();
                     this.Close();
                 }
             }
@@ -118,8 +117,7 @@ namespace Obmevex {
 
         private void Img_Back_Click(object sender, EventArgs e) {
             this.Hide();
-            MainMenu Obmevex = new MainMenu();
-       	    Obmevex.ShowDialog();
+            new MainMenu().ShowDialog();
             this.Close();
         }
 
@@ -318,8 +316,7 @@ namespace Obmevex {
             // The presentation only starts when slide 1 has an image path.
             if (File.ReadAllText($"{this.ProjDirRead}Slide1.diaaproj").Split(new[] { '=' }, 2)[1] != string.Empty) {
                 this.Hide();
-                View View = new View(this.BlackLayout, this.ProjDirRead);
-                View.ShowDialog();
+                new View(this.BlackLayout, this.ProjDirRead).ShowDialog();
                 this.Close();
             }
         }

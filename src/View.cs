@@ -48,14 +48,12 @@ namespace Obmevex
             {
                 Img_Slide.Image = null;
             }
-            Thread Mem = new Thread(new ThreadStart(RemoveMem));
-            Mem.Start();
+            new Thread(RemoveMem).Start();
         }
         private void Img_Back_Click(object sender, EventArgs e)
         {
             Hide();
-            Edit Editor = new Edit(BlackLayout, false, ProjDir + "Name.diaaproj");
-            Editor.ShowDialog();
+            new Edit(BlackLayout, false, ProjDir + "Name.diaaproj").ShowDialog();
             // Set only after the editor dialog closes. This ends the RemoveMem loop, so collection
             // keeps running while the editor is open.
             CanRemoveMem = false;
