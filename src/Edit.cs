@@ -223,7 +223,7 @@ namespace Obmevex {
                     File.WriteAllText($"{this.ProjDirRead}SlidesCount.diaaproj", int.Parse(this.Rtb_CurSld.Text).ToString());
 
                     while (int.Parse(this.Rtb_CurSld.Text) > this.SlidesNumber) {
-                        File.WriteAllText($"{this.ProjDirRead}Slide{this.SlidesNumber + 1}.diaaproj", $"imgsrc=");
+                        File.WriteAllText($"{this.ProjDirRead}Slide{this.SlidesNumber + 1}.diaaproj", "imgsrc=");
                         this.SlidesNumber += 1;
                     }
                 }

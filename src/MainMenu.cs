@@ -83,7 +83,7 @@ namespace Obmevex
                     Thread.Sleep(500);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception) { }
         }
 
         private void Btn_New_Click(object sender, EventArgs e)

@@ -94,7 +94,7 @@ namespace Obmevex
                     Thread.Sleep(100);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception) { }
         }
 
         private void Btn_Create_Click(object sender, EventArgs e)
