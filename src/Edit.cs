@@ -4,9 +4,7 @@ namespace Obmevex {
     using System.Linq;
     using System.Windows.Forms;
     using System.IO;
-    using System.Drawing.Imaging;
     using System.Text.RegularExpressions;
-    using System.Media;
     using Obmevex.Properties;
 
     /// <summary>
